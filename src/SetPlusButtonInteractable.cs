@@ -226,7 +226,7 @@ public class SetPlusButtonInteractable : MonoBehaviour
 
             case "Toggle_Rueck":
                 aktStell = " in Rückwärtsstellung";
-                listeStell = " RS_R";
+                listeStell = "RS_R";
                 break;
         }
         // For example, "90L_" plus "VS_R" gives the leg name "90L_VS_R".
@@ -285,7 +285,7 @@ public class SetPlusButtonInteractable : MonoBehaviour
 
             case "Toggle_Rueck":
                 aktStell = " in Rückwärtsstellung";
-                listeStell = " RS_L";
+                listeStell = "RS_L";
                 break;
         }
         aktBein = aktDreh + aktStell + ", Links vor";
@@ -356,6 +356,7 @@ public class SetPlusButtonInteractable : MonoBehaviour
         armAnims.Clear();
         beinAnims.Clear();
         indexFort = 1;
+        FortNr.text = indexFort.ToString();
         indexFortGes = 0;
     }
 

@@ -858,9 +858,7 @@ namespace Ludiq.Bolt.Generated
       else if (GameObject.Find("Content_AR").GetComponent<ToggleGroup>().ActiveToggles().ToList()[0].name == "Toggle_BlockUnten")
       {
         aktuelleArm = "Block nach unten mit Rechts";
-        // This code is used as written in transition names such as "BockU_R_TO_ChunBi", so
-        // animator state names must use the same spelling.
-        listeArm = "BockU_R";
+        listeArm = "BlockU_R";
         GameObject.Find("Arme_Text").GetComponent<Text>().text = aktuelleArm;
       }
     }
