@@ -16,7 +16,7 @@ using UnityEngine.UI;
 
 public static class Host
 {
-    public const string Usage = "commands: click NAME | toggle GROUP NAME | drag DX DY | scroll Z | animend";
+    const string Usage = "commands: click NAME | toggle GROUP NAME | drag DX DY | scroll Z | animend";
 
     /// <summary>Where the avatar's animation event "animationEndEvent" goes in the current scene.</summary>
     static Action animationEnd;
