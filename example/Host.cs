@@ -207,11 +207,7 @@ public static class Host
             shell.graph = new SequenceEditor(shell);
             shell.graph.variables["ee6c744d-0be8-4cf3-8f6e-5d322c0ffa83"] = 1; // the graph declares i = 1
             string[] events = { "Plus_AR", "Plus_AL", "Plus_BR", "Plus_BL", "Add", "Start" };
-            for (int k = 0; k < events.Length; k++)
-            {
-                string name = events[k];
-                MakeButton(editorButtons[k], () => shell.TriggerUnityEvent(name));
-            }
+            editorButtons.Select((name, k) => MakeButton(name, () => shell.TriggerUnityEvent(events[k]))).ToArray();
             MakeButton("Clear", () => shell.TriggerUnityEvent("ClearAniListe"));
             animationEnd = () => shell.TriggerUnityEvent("animationEndEvent");
         }

@@ -71,7 +71,7 @@ namespace UnityEngine.UI
     {
         internal readonly List<Toggle> toggles = new List<Toggle>();
 
-        public bool AnyTogglesOn() => toggles.Any(t => t.isOn);
+        public bool AnyTogglesOn() => ActiveToggles().Any();
         public IEnumerable<Toggle> ActiveToggles() => toggles.Where(t => t.isOn);
     }
 
