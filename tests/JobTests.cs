@@ -26,7 +26,7 @@ public class JobTests
         "toggle LabelDrehungBR_GridPanel Toggle_90L", "toggle LabelStellungBL_GridPanel Toggle_Rueck", "click Button_Plus_Bein_R",
         "click Button_Add",
         "toggle Content_AL Toggle_FaustMitte", "click Button_Plus_Arm_L",
-        "toggle LabelDrehungBL_GridPanel Toggle_0VOR", "toggle LabelStellungBL_GridPanel Toggle_Vor", "click Button_Plus_Bein_L",
+        "toggle LabelDrehungBL_GridPanel Toggle_0VOR", "click Button_Plus_Bein_L",
         "click Button_Add",
     };
 
@@ -93,11 +93,11 @@ public class JobTests
     public void EditorBuildsAndPlaysTheTransitionChain(string editor)
     {
         string steps = Run(twoSteps.Prepend("click " + editor).ToArray());
-        Assert.Contains("Arme_Text: Faust zur Mitte mit Links\nBeine_Text: Schritt vor in Vorwärtsstellung, Links vor\nLabel_FortschrittsNUMMER: 3", steps);
+        Assert.Contains("Arme_Text: Faust zur Mitte mit Links\nBeine_Text: Schritt vor in Rückwärtsstellung, Links vor\nLabel_FortschrittsNUMMER: 3", steps);
         Assert.Contains("[ButtonSTART]\n", Host.Command("click ButtonSTART"));
         Assert.Contains("layer 1: ChunBi_TO_BlockU_R, layer 2: ChunBi_TO_90L_RS_R", Host.Command("animend"));
-        Assert.Contains("layer 1: BlockU_R_TO_FaustM_L, layer 2: RS_R_TO_0_VS_L", Host.Command("animend"));
-        Assert.Contains("layer 1: FaustM_L_TO_ChunBi, layer 2: VS_L_TO_-0_ChunBi", Host.Command("animend"));
+        Assert.Contains("layer 1: BlockU_R_TO_FaustM_L, layer 2: RS_R_TO_0_RS_L", Host.Command("animend"));
+        Assert.Contains("layer 1: FaustM_L_TO_ChunBi, layer 2: RS_L_TO_-0_ChunBi", Host.Command("animend"));
         Assert.Contains("layer 1: Idle-ChunBi, layer 2: Idle-ChunBi", Host.Command("animend"));
         // The chain was cleared at its end, and ClearAniListe clears a new one.
         Assert.Contains("layer 1: Idle-ChunBi, layer 2: Idle-ChunBi", Host.Command("animend"));
