@@ -613,7 +613,7 @@ namespace Ludiq.Bolt.Generated
     private void Update()
     {
       // START is allowed only when arm and leg lists have equal length and at least one step
-      // exists. CSharp1 keeps the lists paired by adding arm and leg entries together, so a count
+      // exists. Button_Add keeps the lists paired by adding arm and leg entries together, so a count
       // mismatch means one list was changed elsewhere.
       if (armTechniken.Count == beinTechniken.Count && iGes > 0)
       {
@@ -633,7 +633,7 @@ namespace Ludiq.Bolt.Generated
     {
       if (name == "Plus_BL")
       {
-        CSharp0();
+        ButtonPlus_BL();
       }
     }
 
@@ -643,7 +643,7 @@ namespace Ludiq.Bolt.Generated
     /// Toggle_Rueck gives "90L_RS_L". ActiveToggles()[0] throws if no toggle is on; Update5 enables
     /// the Plus button only when both groups have an active toggle.
     /// </summary>
-    private void CSharp0()
+    private void ButtonPlus_BL()
     {
       if (GameObject.Find("LabelDrehungBL_GridPanel").GetComponent<ToggleGroup>().ActiveToggles().ToList()[0].name == "Toggle_0VOR")
       {
@@ -783,11 +783,11 @@ namespace Ludiq.Bolt.Generated
     {
       if (name == "Add")
       {
-        CSharp1();
+        Button_Add();
       }
     }
 
-    private void CSharp1()
+    private void Button_Add()
     {
       // Adds a step only if arm, leg and stance codes are all present. The nesting means the arm
       // code can be appended while leg or stance is empty, and then armTechniken and beinTechniken
@@ -827,7 +827,7 @@ namespace Ludiq.Bolt.Generated
     {
       if (name == "Plus_AR")
       {
-        CSharp2();
+        ButtonPlus_AR();
       }
     }
 
@@ -835,7 +835,7 @@ namespace Ludiq.Bolt.Generated
     /// Right-arm choice. Sets the readable text and the code used in transition names; each code
     /// must match an animator state name fragment. If no listed toggle matches, nothing changes.
     /// </summary>
-    private void CSharp2()
+    private void ButtonPlus_AR()
     {
       if (GameObject.Find("Content_AR").GetComponent<ToggleGroup>().ActiveToggles().ToList()[0].name == "Toggle_FaustOben")
       {
@@ -887,11 +887,11 @@ namespace Ludiq.Bolt.Generated
     {
       if (name == "Start")
       {
-        CSharp3();
+        ButtonStart();
       }
     }
 
-    private void CSharp3()
+    private void ButtonStart()
     {
       // Builds one transition per step boundary: for iGes steps there are iGes + 1 entries per
       // list. For example, with arm steps [A, B], the result is ChunBi_TO_A, A_TO_B, B_TO_ChunBi.
@@ -923,16 +923,16 @@ namespace Ludiq.Bolt.Generated
     {
       if (name == "Plus_BR")
       {
-        CSharp4();
+        ButtonPlus_BR();
       }
     }
 
     /// <summary>
-    /// Right-leg variant of CSharp0. It uses the BR turn panel but still reads the stance from
+    /// Right-leg variant of ButtonPlus_BL. It uses the BR turn panel but still reads the stance from
     /// LabelStellungBL_GridPanel, and its stance codes end in "_R". For example, Toggle_0ZUR with
     /// Toggle_Vor gives "-0_VS_R".
     /// </summary>
-    private void CSharp4()
+    private void ButtonPlus_BR()
     {
       if (GameObject.Find("LabelDrehungBR_GridPanel").GetComponent<ToggleGroup>().ActiveToggles().ToList()[0].name == "Toggle_0VOR")
       {
@@ -1103,7 +1103,7 @@ namespace Ludiq.Bolt.Generated
     private void Update4()
     {
       // Enables the right-leg Plus button only when both the turn group and the stance group have
-      // a selection, because CSharp4 indexes [0] into both.
+      // a selection, because ButtonPlus_BR indexes [0] into both.
       if (GameObject.Find("LabelDrehungBR_GridPanel").GetComponent<ToggleGroup>().ActiveToggles().Count() > 0 && GameObject.Find("LabelStellungBL_GridPanel").GetComponent<ToggleGroup>().ActiveToggles().Count() > 0)
       {
         GameObject.Find("Button_Plus_Bein_R").GetComponent<Button>().interactable = true;
@@ -1138,15 +1138,15 @@ namespace Ludiq.Bolt.Generated
     {
       if (name == "Plus_AL")
       {
-        CSharp5();
+        ButtonPlus_AL();
       }
     }
 
     /// <summary>
-    /// Left-arm choice, mirroring CSharp2 with "_L" codes. ActiveToggles()[0] requires an active
+    /// Left-arm choice, mirroring ButtonPlus_AR with "_L" codes. ActiveToggles()[0] requires an active
     /// toggle, which Update1 enforces through the button state.
     /// </summary>
-    private void CSharp5()
+    private void ButtonPlus_AL()
     {
       if (GameObject.Find("Content_AL").GetComponent<ToggleGroup>().ActiveToggles().ToList()[0].name == "Toggle_FaustOben")
       {
@@ -1182,11 +1182,11 @@ namespace Ludiq.Bolt.Generated
     {
       if (name == "ClearAniListe")
       {
-        CSharp6();
+        ClearAniListe();
       }
     }
 
-    private void CSharp6()
+    private void ClearAniListe()
     {
       // Empties the built transitions without touching the recorded steps, so a later Start
       // rebuilds them from armTechniken and beinTechniken.
@@ -1202,16 +1202,16 @@ namespace Ludiq.Bolt.Generated
     {
       if (name == "animationEndEvent")
       {
-        CSharp7();
+        AnimationEndEvent();
       }
     }
 
-    private void CSharp7()
+    private void AnimationEndEvent()
     {
       Debug.Log("Animation Add Event has been triggered");
       // Each animationEndEvent advances one step. It plays transition number index on layers 1
       // (arms) and 2 (legs), so animationenBein must be at least as long as animationenArm;
-      // CSharp3 appends to both in pairs. Once index passes the end, or the lists are empty, the
+      // ButtonStart appends to both in pairs. Once index passes the end, or the lists are empty, the
       // model returns to the idle ready stance, index resets to 0, and the lists are cleared so
       // the next Start builds a fresh sequence.
       if (animationenArm.Count > 0 && index < animationenArm.Count)
