@@ -194,7 +194,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      updateHook = new EventHook(UnityEvents.Update, ((object)base.shell));
+      updateHook = new EventHook(UnityEvents.Update, base.shell);
 
       // Event Handler
 
@@ -209,7 +209,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      unityEventHook = new EventHook(UnityEvents.UnityEvent, ((object)base.shell));
+      unityEventHook = new EventHook(UnityEvents.UnityEvent, base.shell);
 
       // Event Handler
 
@@ -221,7 +221,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      unityEventHook1 = new EventHook(UnityEvents.UnityEvent, ((object)base.shell));
+      unityEventHook1 = new EventHook(UnityEvents.UnityEvent, base.shell);
 
       // Event Handler
 
@@ -233,7 +233,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      unityEventHook2 = new EventHook(UnityEvents.UnityEvent, ((object)base.shell));
+      unityEventHook2 = new EventHook(UnityEvents.UnityEvent, base.shell);
 
       // Event Handler
 
@@ -245,7 +245,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      updateHook1 = new EventHook(UnityEvents.Update, ((object)base.shell));
+      updateHook1 = new EventHook(UnityEvents.Update, base.shell);
 
       // Event Handler
 
@@ -260,7 +260,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      unityEventHook3 = new EventHook(UnityEvents.UnityEvent, ((object)base.shell));
+      unityEventHook3 = new EventHook(UnityEvents.UnityEvent, base.shell);
 
       // Event Handler
 
@@ -272,7 +272,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      unityEventHook4 = new EventHook(UnityEvents.UnityEvent, ((object)base.shell));
+      unityEventHook4 = new EventHook(UnityEvents.UnityEvent, base.shell);
 
       // Event Handler
 
@@ -284,7 +284,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      updateHook2 = new EventHook(UnityEvents.Update, ((object)base.shell));
+      updateHook2 = new EventHook(UnityEvents.Update, base.shell);
 
       // Event Handler
 
@@ -299,7 +299,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      updateHook3 = new EventHook(UnityEvents.Update, ((object)base.shell));
+      updateHook3 = new EventHook(UnityEvents.Update, base.shell);
 
       // Event Handler
 
@@ -314,7 +314,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      updateHook4 = new EventHook(UnityEvents.Update, ((object)base.shell));
+      updateHook4 = new EventHook(UnityEvents.Update, base.shell);
 
       // Event Handler
 
@@ -329,7 +329,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      updateHook5 = new EventHook(UnityEvents.Update, ((object)base.shell));
+      updateHook5 = new EventHook(UnityEvents.Update, base.shell);
 
       // Event Handler
 
@@ -344,7 +344,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      unityEventHook5 = new EventHook(UnityEvents.UnityEvent, ((object)base.shell));
+      unityEventHook5 = new EventHook(UnityEvents.UnityEvent, base.shell);
 
       // Event Handler
 
@@ -356,7 +356,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      unityEventHook6 = new EventHook(UnityEvents.UnityEvent, ((object)base.shell));
+      unityEventHook6 = new EventHook(UnityEvents.UnityEvent, base.shell);
 
       // Event Handler
 
@@ -368,7 +368,7 @@ namespace Ludiq.Bolt.Generated
 
       // Event Hook
 
-      unityEventHook7 = new EventHook(UnityEvents.UnityEvent, ((object)base.shell));
+      unityEventHook7 = new EventHook(UnityEvents.UnityEvent, base.shell);
 
       // Event Handler
 
@@ -468,25 +468,25 @@ namespace Ludiq.Bolt.Generated
         case 3:
           return beinTechniken;
         case 4:
-          return (int) i;
+          return i;
         case 5:
-          return (int) iGes;
+          return iGes;
         case 6:
-          return (string) aktuelleArm;
+          return aktuelleArm;
         case 7:
-          return (string) listeArm;
+          return listeArm;
         case 8:
-          return (string) aktDrehung;
+          return aktDrehung;
         case 9:
-          return (string) aktStellung;
+          return aktStellung;
         case 10:
-          return (string) aktuelleBein;
+          return aktuelleBein;
         case 11:
-          return (string) listeBein;
+          return listeBein;
         case 12:
-          return (string) listeDrehung;
+          return listeDrehung;
         case 13:
-          return (string) listeStellung;
+          return listeStellung;
         case 14:
           return animationenArm;
         case 15:
@@ -494,7 +494,7 @@ namespace Ludiq.Bolt.Generated
         case 16:
           return beinTechnikenStellung;
         case 17:
-          return (int) index;
+          return index;
         default:
           return base.Get(member);
       }
