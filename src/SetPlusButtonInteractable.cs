@@ -180,10 +180,10 @@ public class SetPlusButtonInteractable : MonoBehaviour
     public void ButtonPlus_BR()
     {
 	//1.        
-        GameObject activeToggle1 = drehung_BR.GetActive().gameObject;
-        GameObject activeToggle2 = stellung_BR.GetActive().gameObject;
+        GameObject drehungToggle = drehung_BR.GetActive().gameObject;
+        GameObject stellungToggle = stellung_BR.GetActive().gameObject;
 	//3.
-        switch (activeToggle1.name)
+        switch (drehungToggle.name)
         {
             // The listeDreh fragment is the prefix of the leg animation name.
             case "Toggle_0VOR":
@@ -217,7 +217,7 @@ public class SetPlusButtonInteractable : MonoBehaviour
                 break;
         }
 
-        switch (activeToggle2.name)
+        switch (stellungToggle.name)
         {
             case "Toggle_Vor":
                 aktStell = " in Vorwärtsstellung";
@@ -240,10 +240,10 @@ public class SetPlusButtonInteractable : MonoBehaviour
     public void ButtonPlus_BL()
     {
 	//1.        
-        GameObject activeToggle1 = drehung_BL.GetActive().gameObject; 
-        GameObject activeToggle2 = stellung_BL.GetActive().gameObject; 
+        GameObject drehungToggle = drehung_BL.GetActive().gameObject; 
+        GameObject stellungToggle = stellung_BL.GetActive().gameObject; 
 	//3.        
-        switch (activeToggle1.name)
+        switch (drehungToggle.name)
         {
             case "Toggle_0VOR":
                 aktDreh = "Schritt vor";
@@ -276,7 +276,7 @@ public class SetPlusButtonInteractable : MonoBehaviour
                 break;
         }
 
-        switch (activeToggle2.name)
+        switch (stellungToggle.name)
         {
             case "Toggle_Vor":
                 aktStell = " in Vorwärtsstellung";
